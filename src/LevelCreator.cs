@@ -1,0 +1,42 @@
+using System;
+
+using UnityEngine;
+
+[Serializable]
+
+public class LevelCreator : MonoBehaviour {
+
+	public GameObject level01;
+	public GameObject level02;
+
+	public Transform player;
+
+	public LevelCreator ()
+	{
+	}
+
+	/// <summary>
+	/// Records this section's start z so that the next section can be placed 86 units further on.
+	/// </summary>
+	public virtual void Start ()
+	{
+		player = GameObject.Find ( "Player" ).transform;
+		Controller.levelPosition = (int) transform.position.z;
+	}
+
+	/// <summary>
+	/// When the player reaches this trigger, it spawns the next road section and then removes
+	/// itself, so each trigger spawns at most one section.
+	/// </summary>
+	public virtual void OnTriggerEnter ( Collider other  )
+	{
+		if ( other.transform.tag == "Player" ) {
+			GameObject newLevel = (GameObject) UnityEngine.Object.Instantiate( level01 );
+			int newZ = Controller.levelPosition + 86;
+			Vector3 v3 = newLevel.transform.position;
+			Vector3 newPosition = v3 = new Vector3( v3.x, v3.y, newZ );
+			newLevel.transform.position = newPosition;
+			UnityEngine.Object.Destroy ( gameObject );
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using UnityEngine;
+
+[System.Serializable]
+public class VehicleCar : MonoBehaviour
+{
+	public	WheelCollider FrontLeftWheel;
+	public	WheelCollider FrontRightWheel;
+	public 	bool brake;
+	public	float EngineTorque;
+	public	float mph;
+	public	float maxMph;
+	
+	public	VehicleCar (){
+		EngineTorque = 2000;
+		maxMph = 20;
+	}
+	
+	public	virtual	void Start ()
+	{
+		this.rigidbody.centerOfMass = this.rigidbody.centerOfMass + new Vector3((float) 0, (float) 0, (float) 0);
+	}
+	
+	public	virtual	void Update ()
+	{
+		bool active = true;
+		// mph holds raw velocity magnitude in units per second.
+		mph = this.rigidbody.velocity.magnitude;
+		FrontLeftWheel.motorTorque = EngineTorque;
+		FrontRightWheel.motorTorque = EngineTorque;
+		if ((!(mph > maxMph) && !(brake))) {
+			FrontLeftWheel.motorTorque = EngineTorque;
+			FrontRightWheel.motorTorque = EngineTorque;
+		}
+		// At maxMph or above, torque is cut and brakes go on. The else-if below leaves these
+		// brakes on.
+		if ((mph >= maxMph)) {
+			FrontLeftWheel.motorTorque = (float) 0;
+			FrontRightWheel.motorTorque = (float) 0;
+			FrontLeftWheel.brakeTorque = (float) 700;
+			FrontRightWheel.brakeTorque = (float) 700;
+		}
+		// The brake flag applies brakes only from mph 2 upward. Below maxMph without the flag,
+		// brakes are released.
+		if ((brake == active && !(mph < 2))) {
+			FrontLeftWheel.brakeTorque = (float) 700;
+			FrontRightWheel.brakeTorque = (float) 700;
+		} else if ((!(mph > maxMph) && !(brake))) {
+			FrontLeftWheel.brakeTorque = (float) 0;
+			FrontRightWheel.brakeTorque = (float) 0;
+		}
+	}
+	
+	public	virtual	void Main (){
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+
+using UnityEngine;
+
+[Serializable]
+
+public class Vehicles : MonoBehaviour {
+
+	public Transform player;
+
+	public float speed;
+
+	public Vehicles ()
+	{
+		speed = 2;
+	}
+
+	/// <summary>
+	/// The integer Range(2, 5) gives a speed of 2, 3 or 4 units per second.
+	/// </summary>
+	public virtual void Start ()
+	{
+		gameObject.name = "Vehicle";
+		speed = UnityEngine.Random.Range ( 2, 5 );
+		player = GameObject.Find ( "Player" ).transform;
+		// Range(1, 3) yields 1 or 2, and 2 shifts the car 0.06 to the left.
+		int i = UnityEngine.Random.Range ( 1, 3 );
+		if ( i == 2 ) {
+			float leftX = transform.position.x - 0.06f;
+			Vector3 v3 = transform.position;
+			Vector3 leftPosition = v3 = new Vector3( leftX, v3.y, v3.z );
+			transform.position = leftPosition;
+		}
+		else {
+			if ( i == 3 ) {
+				float rightX = transform.position.x + 0.06f;
+				Vector3 v31 = transform.position;
+				Vector3 rightPosition = v31 = new Vector3( rightX, v31.y, v31.z );
+				transform.position = rightPosition;
+			}
+		}
+	}
+
+	public virtual void Update ()
+	{
+		// Moves along local z, so a turned car drives the other way.
+		transform.Translate ( new Vector3( 0, 0, speed * Time.deltaTime ) );
+		// Removes the car once it falls more than 1 unit behind the player or is 20 or more units
+		// ahead.
+		if ( !( transform.position.z > player.transform.position.z - 1 ) ) UnityEngine.Object.Destroy ( gameObject );
+		if ( !( transform.position.z < player.transform.position.z + 20 ) ) UnityEngine.Object.Destroy ( gameObject );
+	}
+}
