@@ -26,6 +26,8 @@ public static partial class Scenes
 		car.FrontLeftWheel = Wheel ("WheelFrontLeft", player);
 		car.FrontRightWheel = Wheel ("WheelFrontRight", player);
 		car.GearRatio = gears;
+		car.maxSpeed = 0;
+		car.maxSpeedStart = 0;
 		car.scoreTable = table;
 		car.crashSound = Placeholder ("CrashSound");
 		car.explosion = Placeholder ("Explosion");

@@ -96,7 +96,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float pitch = 1;
 		public bool isPlaying;
-		public AudioClip lastOneShot;
 
 		public void Play ()
 		{
@@ -110,7 +109,6 @@ namespace UnityEngine
 
 		public void PlayOneShot (AudioClip clip)
 		{
-			lastOneShot = clip;
 		}
 	}
 

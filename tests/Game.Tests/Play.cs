@@ -87,6 +87,17 @@ static class Play
 	public static Vector3 Position (string name) { return Find (name).transform.position; }
 
 	/// <summary>
+	/// Puts a copy of a prefab into the scene well ahead and, once it has started, onto the player.
+	/// </summary>
+	public static GameObject PlaceOnPlayer (GameObject prefab, float x)
+	{
+		GameObject g = Place (prefab, x, Position ("Player").z + 50);
+		Do ("wait 0.1");
+		g.transform.position = new Vector3 (x, 0, Position ("Player").z);
+		return g;
+	}
+
+	/// <summary>
 	/// Puts a copy of a prefab into the scene at x, z.
 	/// </summary>
 	public static GameObject Place (GameObject prefab, float x, float z)

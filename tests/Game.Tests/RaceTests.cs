@@ -170,7 +170,8 @@ public class RaceTests
 	public void RoadBlocksComeOnlyAboveTheirSpeedAndAHighHitCrashes ()
 	{
 		Play.ToLevel ();
-		Object.Destroy (Play.Find ("RoadBlockMiddleEmitterHolder3Lanes"));
+		foreach (GameObject g in Engine.scene.Where (g => g.name.StartsWith ("RoadBlock")))
+			Object.Destroy (g);
 		Play.Do ("wait 10");
 		Assert.Equal (0, Count ("RoadBlock(Clone)"));
 		Play.Do ("press 410 95", "wait 8");
@@ -210,7 +211,7 @@ public class RaceTests
 		Assert.NotNull (Play.Find ("FixerObject(Clone)"));
 		Play.Fixer.SizeX = 32;
 		GameObject repair = Play.Find ("FixerEmitter").GetComponent<FixerEmitter> ().fixer;
-		Play.Place (repair, 0.5f, Play.Position ("Player").z + 1);
+		Play.PlaceOnPlayer (repair, 0.5f);
 		Play.Do ("wait 0.5");
 		Assert.Equal (72, Play.Fixer.SizeX);
 	}

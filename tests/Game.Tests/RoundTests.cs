@@ -5,12 +5,12 @@ using Xunit;
 public class RoundTests
 {
 	/// <summary>
-	/// The level's own finish line, laid just ahead of the creeping car with the score given.
+	/// The level's own finish line, laid on the car with the score given.
 	/// </summary>
 	static void FinishWith (int score)
 	{
 		Controller.score = score;
-		Play.Place (Play.Find ("DistanceMarker").GetComponent<DistanceMarker> ().finishLine, 0.4f, Play.Position ("Player").z + 1.5f);
+		Play.PlaceOnPlayer (Play.Find ("DistanceMarker").GetComponent<DistanceMarker> ().finishLine, 0.4f);
 		Play.Do ("wait 2");
 	}
 
