@@ -1,6 +1,6 @@
 // The host's level scenes, Level01 to Level10, and their prefabs. Lanes run along z at x = 0.1 and
-// 0.3 (roadblocks), 0.5 (the player's start) and 0.7 (traffic, side roadblocks); the opponent races at
-// x = 1.2, beyond the barrier.
+// 0.3 (roadblocks), 0.5 (the player's start) and 0.7 (traffic); the opponent races at x = 1.2, beyond
+// the barrier.
 using System.Linq;
 using UnityEngine;
 
@@ -106,7 +106,7 @@ public static partial class Scenes
 
 		Make ("EmitterLane", 0.7f).AddComponent<EmitterLane> ().vehicles = Enumerable.Repeat (vehicle, 13).ToArray ();
 		Make ("PlaneEmitter", 0.3f).AddComponent<PlaneEmitter> ().roadblock = blocks;
-		RoadBlockSidesEmitter sides = Make ("RoadBlockSidesEmitter", 0.7f).AddComponent<RoadBlockSidesEmitter> ();
+		RoadBlockSidesEmitter sides = Make ("RoadBlockSidesEmitter", 0.1f).AddComponent<RoadBlockSidesEmitter> ();
 		sides.roadblock = blocks;
 		sides.intervalRange01 = 4;
 		sides.intervalRange02 = 3;

@@ -1,7 +1,6 @@
 // The host's scenes: a builder for each level name that the scripts load, holding the objects, the
 // prefabs and the inspector values that the scripts look up. Art is a blank placeholder.
 // Screen: 480 x 800; GUI rects count y from the top, GUITexture insets and clicks from the bottom.
-using System.Linq;
 using UnityEngine;
 
 public static partial class Scenes
