@@ -82,12 +82,8 @@ namespace UnityEngine
 					Step (r);
 			Dispatch ("LateUpdate");
 			GUI.drawn.Clear ();
-			foreach (MonoBehaviour b in Behaviours ())
-				if (b.started && b.enabled && Alive (b)) {
-					GUI.owner = b.name;
-					Call (b, "OnGUI", null);
-				}
-			foreach (GameObject g in doomed.ToArray ())
+			Dispatch ("OnGUI");
+			foreach (GameObject g in doomed)
 				Remove (g);
 			doomed.Clear ();
 			if (levelAsked != null) {
@@ -108,8 +104,10 @@ namespace UnityEngine
 		static void Dispatch (string message)
 		{
 			foreach (MonoBehaviour b in Behaviours ())
-				if (b.started && b.enabled && Alive (b))
+				if (b.started && b.enabled && Alive (b)) {
+					GUI.owner = b.name;
 					Call (b, message, null);
+				}
 		}
 
 		static List<MonoBehaviour> Behaviours ()
