@@ -184,6 +184,8 @@ public static partial class Scenes
 		traffic.AddComponent<Rigidbody> ().mass = 20000;
 		Box (traffic, 0.1f, 0.1f, 0.4f, false);
 		VehicleCar driver = traffic.AddComponent<VehicleCar> ();
+		// Slower than the opponent, which starts only at GO and so catches it up.
+		driver.maxMph = 15;
 		driver.FrontLeftWheel = Wheel ("WheelFrontLeft", traffic);
 		driver.FrontRightWheel = Wheel ("WheelFrontRight", traffic);
 		traffic.AddComponent<VehicleCarHandle> ();

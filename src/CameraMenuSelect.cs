@@ -47,15 +47,14 @@ public class CameraMenuSelect : MonoBehaviour
 			{ 
 				secondPressPos = new Vector2(t.position.x, t.position.y);
 				currentSwipe = new Vector3(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
-				// After normalising, |y| < 0.5 means within about 30 degrees of horizontal. A tap
-				// with no movement normalises to zero and passes both checks.
+				// After normalising, |y| < 0.5 means within about 30 degrees of horizontal.
 				currentSwipe.Normalize();
 						
-				if(currentSwipe.x >= 0 && currentSwipe.y > -0.5f && currentSwipe.y < 0.5f)
+				if(currentSwipe.x > 0 && currentSwipe.y > -0.5f && currentSwipe.y < 0.5f)
 				{
 					StartCoroutine(SwipeLeft());
 				}
-				if(currentSwipe.x <= 0 && currentSwipe.y > -0.5f && currentSwipe.y < 0.5f)
+				if(currentSwipe.x < 0 && currentSwipe.y > -0.5f && currentSwipe.y < 0.5f)
 				{
 					StartCoroutine(SwipeRight());
 				}
@@ -71,7 +70,7 @@ public class CameraMenuSelect : MonoBehaviour
 	IEnumerator SwipeLeft ()
 	{
 		yield return new WaitForSeconds(0.2f);
-		if (Controller.player <= 3)
+		if (Controller.player <= 5)
 			Controller.player ++;
 	}
 	

@@ -18,9 +18,9 @@ public class GUISpeedController : MonoBehaviour
 		// value. 5 units per second shows 100 Km/h.
 		kph = Vector3.Dot (player.rigidbody.velocity, player.transform.forward) * 20; //Fórmula do QKM/H para ser convertido em float kph
 		
-		// Scaled by 200, ten times the displayed kph. Controller.maxSpeed keeps only the highest
+		// Scaled by 20, the same as the displayed kph. Controller.maxSpeed keeps only the highest
 		// value seen.
-		maxSpeed = Vector3.Dot (player.rigidbody.velocity, player.transform.forward) * 200; //Nãoa pohi, pois a aceleração é crescente ate 2 segundos as 200kph do carro
+		maxSpeed = Vector3.Dot (player.rigidbody.velocity, player.transform.forward) * 20; //Nãoa pohi, pois a aceleração é crescente ate 2 segundos as 200kph do carro
 		
 		if (maxSpeed > Controller.maxSpeed) { //Se a velocidademaior for maior que Controller.maxSpeed, o Controller receberá o valor de maxSpeed.
 			Controller.maxSpeed = maxSpeed;

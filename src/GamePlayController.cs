@@ -16,7 +16,6 @@ public class GamePlayController : MonoBehaviour
 	{
 		Controller.isPaused = false;
 		Controller.canPlay = false;
-		Controller.canPlay = true;
 		Controller.score = 0;
 		Controller.maxSpeed = 0;
 		Controller.vehicles = 0;

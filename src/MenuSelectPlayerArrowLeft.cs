@@ -11,13 +11,4 @@ public class MenuSelectPlayerArrowLeft : MonoBehaviour
 			   if (Controller.player > 1)
 			      Controller.player--;
          }
-
-         /// <summary>
-         /// This also lowers the value on mouse down, so one click can trigger both paths.
-         /// </summary>
-         public void OnMouseDown ()
-         {
-            if (Controller.player > 1)
-               Controller.player--;
-         }
 }

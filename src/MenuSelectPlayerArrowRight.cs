@@ -11,13 +11,4 @@ public class MenuSelectPlayerArrowRight : MonoBehaviour
 			   if (Controller.player < 6)
 			      Controller.player++;
          }
-
-         /// <summary>
-         /// This also raises the value on mouse down, so one click can trigger both paths.
-         /// </summary>
-         public void OnMouseDown ()
-         {
-            if (Controller.player < 6)
-               Controller.player++;
-         }
 }

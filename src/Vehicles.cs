@@ -23,8 +23,8 @@ public class Vehicles : MonoBehaviour {
 		gameObject.name = "Vehicle";
 		speed = UnityEngine.Random.Range ( 2, 5 );
 		player = GameObject.Find ( "Player" ).transform;
-		// Range(1, 3) yields 1 or 2, and 2 shifts the car 0.06 to the left.
-		int i = UnityEngine.Random.Range ( 1, 3 );
+		// Range(1, 4) yields 1, 2 or 3: 2 shifts the car 0.06 to the left, 3 to the right.
+		int i = UnityEngine.Random.Range ( 1, 4 );
 		if ( i == 2 ) {
 			float leftX = transform.position.x - 0.06f;
 			Vector3 v3 = transform.position;

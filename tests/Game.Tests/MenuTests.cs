@@ -101,16 +101,21 @@ public class MenuTests
 		Play.Do ("click 50 530");
 		Assert.Equal (1, Controller.player);
 		Play.Do ("click 430 530");
-		Assert.Equal (3, Controller.player);
+		Assert.Equal (2, Controller.player);
 		for (int i = 0; i < 4; i++)
 			Play.Do ("click 410 410");
 		Assert.Equal (6, Controller.player);
-		Play.Do ("click 70 410", "click 70 410", "click 70 410", "click 70 410", "swipe 100 400 300 410", "wait 0.3");
+		Play.Do ("click 50 530");
+		Assert.Equal (5, Controller.player);
+		Play.Do ("click 70 410", "click 70 410", "click 70 410", "swipe 100 400 300 410", "wait 0.3");
 		Assert.Equal (3, Controller.player);
-		Play.Do ("swipe 100 400 300 410", "wait 0.3", "swipe 100 400 300 410", "wait 0.3");
-		Assert.Equal (4, Controller.player);
+		for (int i = 0; i < 4; i++)
+			Play.Do ("swipe 100 400 300 410", "wait 0.3");
+		Assert.Equal (6, Controller.player);
+		Play.Do ("swipe 200 400 200 400", "wait 0.3");
+		Assert.Equal (6, Controller.player);
 		Play.Do ("swipe 300 400 100 380", "wait 0.3");
-		Assert.Equal (3, Controller.player);
+		Assert.Equal (5, Controller.player);
 	}
 
 	[Fact]

@@ -23,12 +23,16 @@ public class RaceTests
 		Assert.Equal ("Level01", Application.loadedLevelName);
 		Assert.Contains ("Level=1", Play.Saved ());
 		Assert.Equal (0, Controller.score);
+		Play.Do ("press 410 95");
 		Assert.NotNull (Play.Find ("three(Clone)"));
 		Play.Do ("wait 1");
 		Assert.Null (Play.Find ("three(Clone)"));
 		Assert.NotNull (Play.Find ("two(Clone)"));
+		Assert.Equal ("0 Km/h", Play.Text ("GUISpeedController"));
+		Assert.Equal ("+0 pts", Play.Text ("AccelerationScore"));
 		Play.Do ("wait 2");
 		Assert.NotNull (Play.Find ("go(Clone)"));
+		Assert.True (PlayerCar.speedShow > 0);
 		Assert.Same (Play.Find ("Player").transform, Play.Find ("PlayerCar").transform.parent);
 		Assert.Equal (150, Car.topSpeed);
 	}
@@ -37,11 +41,11 @@ public class RaceTests
 	public void ThePedalsSpeedTheCarUpToItsTopSpeedAndStopIt ()
 	{
 		Play.ToLevel ();
-		Play.Do ("press 410 95", "wait 25");
+		Play.Do ("wait 2.6", "press 410 95", "wait 25");
 		Assert.InRange (int.Parse (Play.Text ("GUISpeedController").Split (' ') [0]), 240, 250);
 		Assert.True (Car.CurrentGear > 0);
 		Assert.True (Play.Find ("Player").audio.pitch > 1);
-		Assert.True (Controller.maxSpeed > 2400);
+		Assert.InRange (Controller.maxSpeed, 240, 251);
 		Play.Do ("release", "wait 3");
 		Assert.True (PlayerCar.speedShow < 12);
 		Play.Do ("press 70 95", "wait 3");
@@ -67,7 +71,7 @@ public class RaceTests
 	public void TiltSteersTheLimiterHoldsTheRoadAndTheSceneryFollows ()
 	{
 		Play.ToLevel ();
-		Play.Do ("press 410 95", "wait 6", "tilt 0.2", "wait 0.3");
+		Play.Do ("wait 2.6", "press 410 95", "wait 6", "tilt 0.2", "wait 0.3");
 		Vector3 player = Play.Position ("Player");
 		Assert.True (player.x < 0.45f);
 		Assert.True (Play.Find ("Skid").audio.isPlaying);
@@ -90,7 +94,7 @@ public class RaceTests
 	{
 		Play.ToLevel ();
 		Object.Destroy (Play.Find ("MoneyEmitterHolder"));
-		Play.Do ("press 410 95", "wait 3");
+		Play.Do ("wait 2.6", "press 410 95", "wait 3");
 		Assert.Equal ("+59 pts", Play.Text ("AccelerationScore"));
 		Play.Do ("release", "wait 0.5");
 		Assert.Equal (60, Controller.score);
@@ -108,7 +112,7 @@ public class RaceTests
 		points.SendMessage ("AccelerationEnd", SendMessageOptions.DontRequireReceiver);
 		Play.Do ("wait 0.5");
 		Assert.Equal (59, Controller.score);
-		Play.Do ("press 410 95", "wait 2");
+		Play.Do ("wait 2.5", "press 410 95", "wait 2");
 		Assert.True (points.accelerationScore > 35);
 		Play.Place (VehiclePrefab, 0.5f, Play.Position ("Player").z + 0.8f);
 		Play.Do ("wait 0.5");
@@ -239,14 +243,14 @@ public class RaceTests
 	{
 		Play.ToLevel ();
 		OpponentCar opponent = Play.Find ("Opponent01").GetComponent<OpponentCar> ();
-		for (int i = 0; i < 300 && !OpponentCar.isTurning; i++)
+		for (int i = 0; i < 600 && !OpponentCar.isTurning; i++)
 			Play.Do ("wait 0.03");
 		Assert.True (OpponentCar.isTurning);
 		Play.Do ("wait 0.03");
 		Assert.Equal (-1, opponent.FrontLeftWheel.steerAngle);
 		Assert.True (opponent.CurrentGear > 0);
 		Play.Do ("wait 15");
-		Assert.InRange (Play.Find ("TrafficCar").rigidbody.velocity.magnitude, 15, 20.5f);
+		Assert.InRange (Play.Find ("TrafficCar").rigidbody.velocity.magnitude, 14, 15.5f);
 	}
 
 	[Fact]

@@ -19,8 +19,11 @@ public class RoundTests
 	{
 		Play.ToLevel ();
 		Play.Do ("wait 2.6", "press 410 95");
-		for (int i = 0; i < 2400 && Play.Find ("FinishLine(Clone)") == null; i++)
+		int highest = 0;
+		for (int i = 0; i < 2400 && Play.Find ("FinishLine(Clone)") == null; i++) {
 			Play.Do ("wait 0.03");
+			highest = System.Math.Max (highest, int.Parse (Play.Text ("GUISpeedController").Split (' ') [0]));
+		}
 		Assert.InRange (Play.Position ("FinishLine(Clone)").z - Play.Position ("Player").z, 15, 16.5f);
 		Assert.NotEqual ("+0 pts", Play.Text ("AccelerationScore"));
 		Play.Do ("wait 4");
@@ -28,6 +31,7 @@ public class RoundTests
 		Assert.NotNull (Play.Find ("LevelComplete(Clone)"));
 		Assert.NotNull (Play.Find ("ButtonNextLevel"));
 		Assert.InRange (Controller.score, 4000, 26000);
+		Assert.InRange (int.Parse (Play.Text ("ScoreTableMaxSpeed")), highest - 1, highest + 1);
 		Assert.Equal (2, Controller.level);
 		Assert.Equal (3, Controller.lives);
 		Assert.False (Controller.canPlay);
@@ -114,7 +118,7 @@ public class RoundTests
 		Assert.False (Play.Find ("Player").audio.isPlaying);
 		Play.Do ("click 240 310", "wait 3.5");
 		Play.Fixer.SizeX = 1;
-		Play.Do ("wait 2");
+		Play.Do ("wait 4");
 		Assert.NotNull (Play.Find ("Crashed(Clone)"));
 		Assert.Equal ("5100", Play.Text ("ScoreTableTotalMoney"));
 		Assert.Equal ("ShowInterstitial", AppLovin.calls.Last ());
