@@ -11,15 +11,14 @@ public class FlipCar : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Turns any vehicle that enters this trigger by writing 180 directly into the y field of the
-	/// quaternion.
+	/// Turns any vehicle that enters this trigger round, to 180 degrees about y.
 	/// </summary>
 	public virtual void OnTriggerEnter ( Collider other  )
 	{
 		if ( (other.transform.tag) == "Vehicle" ) {
 			int turnedY = 180;
 			Quaternion q4 = other.transform.rotation;
-			Quaternion turnedRotation = q4 = new Quaternion(q4.x, (float) turnedY, q4.z, q4.w);
+			Quaternion turnedRotation = q4 = Quaternion.Euler(q4.eulerAngles.x, (float) turnedY, q4.eulerAngles.z);
 			other.transform.rotation = turnedRotation;
 		}
 	}

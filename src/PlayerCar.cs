@@ -168,7 +168,8 @@ public class PlayerCar : MonoBehaviour
 					scoreTableClone = (GameObject) Object.Instantiate(scoreTable);
 				}
 				
-				scoreTableClone.SendMessage("Crashed", SendMessageOptions.DontRequireReceiver);
+				if (scoreTableClone != null)
+					scoreTableClone.SendMessage("Crashed", SendMessageOptions.DontRequireReceiver);
 			}
 			// The brake grips only while accelerate is off, so pressing both pedals releases it.
 			if ((brake && !(accelerate))) {

@@ -28,8 +28,8 @@ public class SkidController : MonoBehaviour
 				audio.Play();
 			}
 		}
-		// The tilt band of -5.1 to 4.9 stops the sound.
-		if ((targetRot >= -5.1f && targetRot <= 4.9f)) {
+		// The tilt band of -4.9 to 4.9 stops the sound.
+		if ((targetRot >= -4.9f && targetRot <= 4.9f)) {
 			audio.Stop();
 		}
 		if ((PlayerCar.speedShow < 40)) {

@@ -25,8 +25,8 @@ public class VehicleCar : MonoBehaviour
 		bool active = true;
 		// mph holds raw velocity magnitude in units per second.
 		mph = this.rigidbody.velocity.magnitude;
-		FrontLeftWheel.motorTorque = EngineTorque;
-		FrontRightWheel.motorTorque = EngineTorque;
+		FrontLeftWheel.motorTorque = (float) 0;
+		FrontRightWheel.motorTorque = (float) 0;
 		if ((!(mph > maxMph) && !(brake))) {
 			FrontLeftWheel.motorTorque = EngineTorque;
 			FrontRightWheel.motorTorque = EngineTorque;

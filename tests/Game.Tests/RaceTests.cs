@@ -50,6 +50,8 @@ public class RaceTests
 		Assert.True (PlayerCar.speedShow < 12);
 		Play.Do ("press 70 95", "wait 3");
 		Assert.Equal ("0 Km/h", Play.Text ("GUISpeedController"));
+		Play.Do ("press 240 300", "release", "press 410 95", "wait 1");
+		Assert.True (PlayerCar.speedShow > 0);
 	}
 
 	[Fact]
@@ -251,6 +253,9 @@ public class RaceTests
 		Assert.True (opponent.CurrentGear > 0);
 		Play.Do ("wait 15");
 		Assert.InRange (Play.Find ("TrafficCar").rigidbody.velocity.magnitude, 14, 15.5f);
+		Play.Find ("TrafficCar").GetComponent<VehicleCar> ().brake = true;
+		Play.Do ("wait 10");
+		Assert.True (Play.Find ("TrafficCar").rigidbody.velocity.magnitude < 10);
 	}
 
 	[Fact]

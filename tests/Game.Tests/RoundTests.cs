@@ -88,6 +88,7 @@ public class RoundTests
 		Assert.Single (Engine.scene, g => g.name == "ScoreTable(Clone)");
 		Assert.Null (Play.Find ("TimesUp(Clone)"));
 		Assert.Equal (3, Controller.lives);
+		Assert.DoesNotContain ("NullReferenceException", Play.output.ToString ());
 	}
 
 	[Fact]
