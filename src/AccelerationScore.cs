@@ -18,10 +18,9 @@ public class AccelerationScore : MonoBehaviour
 	/// </summary>
 	void Update ()
 	{
-		bool x = true;
 		guiText.text = "+" + accelerationScore.ToString("f0") + " pts"; //recurso para deixar o float com valores maiores apenas quanto exibido ingame
 
-		if (PlayerCar.accelerate == true && Controller.canPlay == x && canScore == x) {
+		if (PlayerCar.accelerate == true && Controller.canPlay && canScore) {
 			accelerationScore += 20 * Time.deltaTime;
 		}
 	}
@@ -43,9 +42,7 @@ public class AccelerationScore : MonoBehaviour
 	/// </summary>
 	public IEnumerator AccelerationEnd ()
 	{
-		bool x = true;
-		
-		if (accelerationScore > 1 && canScore == x) {
+		if (accelerationScore > 1 && canScore) {
 			// canClose stays false until the points are added, so AccelerationClose cannot zero
 			// them mid-bank.
 			canClose = false;
@@ -66,9 +63,7 @@ public class AccelerationScore : MonoBehaviour
 	/// </summary>
 	public IEnumerator AccelerationClose ()
 	{	
-		bool x = true;
-		
-		if (PlayerCar.accelerate == x && canClose == x) {
+		if (PlayerCar.accelerate && canClose) {
 			PlayerCar.accelerate = false;
 			accelerationScore = 0;
 			guiText.font = redFont;

@@ -50,8 +50,7 @@ public class AccelerationStatus : MonoBehaviour
 	
 	public	virtual	void OnGUI ()
 	{
-		bool active = true;
-		if ((Controller.showButtons == active)) {
+		if (Controller.showButtons) {
 			// Drawn width is SizeX*2.2, so 78 draws 171.6 pixels.
 			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), ("") as string, mainSkin);
 		}

@@ -11,9 +11,8 @@ public class ButtonHome : MonoBehaviour {
     public float sizeY=200;
     
     public  void OnGUI () {
-		bool booLangTrue = true;
 		// Drawn only while showButtons is true, so panels like Ok's hide it.
-		if(Controller.showButtons == booLangTrue ){
+		if(Controller.showButtons){
         GUI.skin = mainSkin;
         if(GUI.Button(new Rect(positionX,positionY,sizeX,sizeY),btnTexture)){
             audio.Play();

@@ -14,9 +14,8 @@ public class ButtonLeft : MonoBehaviour {
     public float sizeY=200;
     
     public  void OnGUI () {
-		bool booLangTrue = true;
 		// Hidden while a panel has cleared showButtons.
-		if(Controller.showButtons == booLangTrue ){
+		if(Controller.showButtons){
         GUI.skin = mainSkin;
         // Stops at player 1; the check follows GUI.Button, so a click at 1 does nothing.
         if(GUI.Button(new Rect(positionX,positionY,sizeX,sizeY),btnTexture) && Controller.player >1){

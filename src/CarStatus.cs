@@ -28,8 +28,7 @@ public class CarStatus : MonoBehaviour
 	
 	public	virtual	void OnGUI ()
 	{
-		bool active = true;
-		if ((Controller.showButtons == active)) {
+		if (Controller.showButtons) {
 			// Width is SizeX*2.2, so the default 100 draws 220 pixels. The bar shows only while
 			// showButtons is true.
 			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), ("") as string, mainSkin);

@@ -67,8 +67,7 @@ public class EmitterLane : MonoBehaviour {
 	/// </summary>
 	public virtual void Restart02 ()
 	{
-		bool fl = true;
-		if ( Controller.canPlay == fl && !( PlayerCar.speedShow <= 50 ) && UnityEngine.Random.Range ( 0, 10 ) <= 4 && Controller.vehicles < 3 ) {
+		if ( Controller.canPlay && !( PlayerCar.speedShow <= 50 ) && UnityEngine.Random.Range ( 0, 10 ) <= 4 && Controller.vehicles < 3 ) {
 			Controller.vehicles += 1;
 			// Range(0, 13) picks an index from 0 to 12, so vehicles needs at least 13 entries.
 			GameObject vehicle = (GameObject) UnityEngine.Object.Instantiate( vehicles[UnityEngine.Random.Range ( 0, 13 )] );

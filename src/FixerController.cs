@@ -28,8 +28,7 @@ public class FixerController : MonoBehaviour {
 	}
     
     public  void OnGUI () {
-        bool booLangTrue = true;
-		if(Controller.canPlay == booLangTrue ){
+		if(Controller.canPlay){
         GUI.Box(new Rect(positionX,positionY,SizeX,SizeY),string.Empty, mainSkin);
         }
     }

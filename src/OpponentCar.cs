@@ -29,9 +29,8 @@ public class OpponentCar : MonoBehaviour {
 	}
 	
 	public void Update () {
-						bool x = true;
 						// Nothing here changes the wheels until the countdown sets canPlay.
-						if(Controller.canPlay == x){
+						if(Controller.canPlay){
 		//Calculate miles per hour, using velocity of rigidbody and getting the length of(magnitude of) the vector  
 		mph = rigidbody.velocity.magnitude;
 						if (mph < maxMph ){

@@ -13,7 +13,6 @@ public class PedalAccelerate : MonoBehaviour
 	
 	public	virtual	void Update ()
 	{
-		bool active = true;
 		// While the press is on the pedal, accelerate is set once and scoring starts. Any other
 		// frame clears it and ends scoring, once only.
 		if ((Input.GetMouseButton(0) && (gameObject.GetComponent<GUITexture>() as GUITexture).HitTest(Input.mousePosition))) {
@@ -23,7 +22,7 @@ public class PedalAccelerate : MonoBehaviour
 			}
 			return;
 		}
-		if (PlayerCar.accelerate == active) {
+		if (PlayerCar.accelerate) {
 			PlayerCar.accelerate = false;
 			accelerationScore.SendMessage("AccelerationEnd", SendMessageOptions.DontRequireReceiver);
 		}

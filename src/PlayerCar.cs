@@ -105,8 +105,7 @@ public class PlayerCar : MonoBehaviour
 	
 	public	virtual	void Update ()
 	{
-		bool active = true;
-		if ((Controller.canPlay == active)) {
+		if (Controller.canPlay) {
 			// Squared magnitude, so 10 units per second reads as 100.
 			speed = this.rigidbody.velocity.sqrMagnitude;
 			speedShow = speed;

@@ -14,8 +14,7 @@ public class PlayerCarHandle : MonoBehaviour
 	
 	public	virtual	void Update ()
 	{
-		bool active = true;
-		if ((Controller.canPlay == active)) {
+		if (Controller.canPlay) {
 			targetRot = Input.acceleration.y * 40.0f;
 			// Eases the tilt toward ±40 degrees at rate 5 and applies it as yaw, replacing the
 			// whole rotation.

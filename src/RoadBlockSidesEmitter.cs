@@ -51,9 +51,8 @@ public class RoadBlockSidesEmitter : MonoBehaviour {
         }
 
         public void Restart02 () {
-           bool x = true;
            //only spawn when playing and speed is above 29.5
-           if(Controller.canPlay == x){
+           if(Controller.canPlay){
            if(PlayerCar.speedShow > 29.5f) {
            
            // Values 0 to 4 out of 0 to 9 pass, giving a 50% chance of a block each time.

@@ -17,9 +17,8 @@ public class SkidController : MonoBehaviour
 	
 	public	virtual	void Update ()
 	{
-		bool active = true;
 		// Skid plays only at speedShow 40 or more with a tilt of 5 or beyond either way.
-		if ((Controller.canPlay == active && PlayerCar.speedShow >= 40)) {
+		if ((Controller.canPlay && PlayerCar.speedShow >= 40)) {
 			targetRot = Input.acceleration.y * 40.0f;
 			if ((targetRot >= 5 && !(audio.isPlaying))) {
 				audio.Play();

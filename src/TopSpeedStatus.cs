@@ -47,9 +47,8 @@ public class TopSpeedStatus : MonoBehaviour
 	
 	public	virtual	void OnGUI ()
 	{
-		bool active = true;
 		// Hidden whenever Controller.showButtons is false.
-		if ((Controller.showButtons == active)) {
+		if (Controller.showButtons) {
 			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), ("") as string, mainSkin);
 		}
 	}

@@ -22,7 +22,6 @@ public class VehicleCar : MonoBehaviour
 	
 	public	virtual	void Update ()
 	{
-		bool active = true;
 		// mph holds raw velocity magnitude in units per second.
 		mph = this.rigidbody.velocity.magnitude;
 		FrontLeftWheel.motorTorque = (float) 0;
@@ -41,7 +40,7 @@ public class VehicleCar : MonoBehaviour
 		}
 		// The brake flag applies brakes only from mph 2 upward. Below maxMph without the flag,
 		// brakes are released.
-		if ((brake == active && !(mph < 2))) {
+		if ((brake && !(mph < 2))) {
 			FrontLeftWheel.brakeTorque = (float) 700;
 			FrontRightWheel.brakeTorque = (float) 700;
 		} else if ((!(mph > maxMph) && !(brake))) {
