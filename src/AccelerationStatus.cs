@@ -52,7 +52,7 @@ public class AccelerationStatus : MonoBehaviour
 	{
 		if (Controller.showButtons) {
 			// Drawn width is SizeX*2.2, so 78 draws 171.6 pixels.
-			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), ("") as string, mainSkin);
+			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), "", mainSkin);
 		}
 	}
 	

@@ -31,7 +31,7 @@ public class CarStatus : MonoBehaviour
 		if (Controller.showButtons) {
 			// Width is SizeX*2.2, so the default 100 draws 220 pixels. The bar shows only while
 			// showButtons is true.
-			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), ("") as string, mainSkin);
+			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), "", mainSkin);
 		}
 	}
 	

@@ -19,7 +19,7 @@ public class OpponentDetector : MonoBehaviour
 	public	virtual	void OnTriggerEnter ( Collider  other   ){
 		if ((other.tag == "Cars")) {
 			if ((other.transform.position.x >= 0.66f)) {
-				OpponentCar.turnSpeed = (0 - 1);
+				OpponentCar.turnSpeed = -1;
 			}
 			if ((other.transform.position.x <= 0.54f)) {
 				OpponentCar.turnSpeed = 1;

@@ -15,7 +15,7 @@ public class PedalAccelerate : MonoBehaviour
 	{
 		// While the press is on the pedal, accelerate is set once and scoring starts. Any other
 		// frame clears it and ends scoring, once only.
-		if ((Input.GetMouseButton(0) && (gameObject.GetComponent<GUITexture>() as GUITexture).HitTest(Input.mousePosition))) {
+		if ((Input.GetMouseButton(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))) {
 			if (!(PlayerCar.accelerate)) {
 				PlayerCar.accelerate = true;
 				accelerationScore.SendMessage("AccelerationStart", SendMessageOptions.DontRequireReceiver);

@@ -13,11 +13,11 @@ public class PedalBrake : MonoBehaviour
 	public	virtual	void Update ()
 	{
 		// brake is set by a press on the pedal and cleared by the release, wherever it lands.
-		if ((Input.GetMouseButtonDown(0) && (gameObject.GetComponent<GUITexture>() as GUITexture).HitTest(Input.mousePosition))) {
-			(player.GetComponent<PlayerCar>() as PlayerCar).brake = true;
+		if ((Input.GetMouseButtonDown(0) && gameObject.GetComponent<GUITexture>().HitTest(Input.mousePosition))) {
+			player.GetComponent<PlayerCar>().brake = true;
 		}
 		if (Input.GetMouseButtonUp(0)) {
-			(player.GetComponent<PlayerCar>() as PlayerCar).brake = false;
+			player.GetComponent<PlayerCar>().brake = false;
 		}
 	}
 	

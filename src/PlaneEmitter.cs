@@ -61,7 +61,7 @@ public class PlaneEmitter : MonoBehaviour
 			{
 				Vector3 position = clone.transform.position;
 				
-				position.z = (float) transform.position.z;
+				position.z = transform.position.z;
 				
 				clone.transform.position =  position;
 			}

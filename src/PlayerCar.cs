@@ -30,7 +30,7 @@ public class PlayerCar : MonoBehaviour
 	[System.NonSerialized]
 	public	static float speedShow;
 	[System.NonSerialized]
-	public	static float maxSpeedShow = (float) 1;
+	public	static float maxSpeedShow = 1;
 	public	GameObject scoreTable;
 	public	GameObject crashSound;
 	public	GameObject CameraPoint;
@@ -58,7 +58,7 @@ public class PlayerCar : MonoBehaviour
 		float acceleration4 = 8.5f;
 		float acceleration6 = 9.5f;
 		
-		this.rigidbody.centerOfMass = this.rigidbody.centerOfMass + new Vector3((float) 0, (float) 0, (float) 0);
+		this.rigidbody.centerOfMass = this.rigidbody.centerOfMass + new Vector3(0, 0, 0);
 		
 		CameraPoint = GameObject.Find("CameraPoint");
 		fixer = GameObject.Find("FixerController");
@@ -142,12 +142,12 @@ public class PlayerCar : MonoBehaviour
 			}
 			// SizeX below 2 means the damage is used up. crashed limits the crash sequence to one
 			// run.
-			if ((((fixer.GetComponent<FixerController>() as FixerController).SizeX < 2) && !(crashed))) { 
+			if (((fixer.GetComponent<FixerController>().SizeX < 2) && !(crashed))) { 
 				crashed = true;
 				Controller.canPlay = false;
 				Object.Instantiate(crashSound);
 				audio.Stop();
-				(CameraPoint.animation as Animation).Play();
+				CameraPoint.animation.Play();
 				
 				GameObject clone = (GameObject) Object.Instantiate(explosion);
 				{
@@ -172,11 +172,11 @@ public class PlayerCar : MonoBehaviour
 			}
 			// The brake grips only while accelerate is off, so pressing both pedals releases it.
 			if ((brake && !(accelerate))) {
-				FrontLeftWheel.brakeTorque = (float) 700;
-				FrontRightWheel.brakeTorque = (float) 700;
+				FrontLeftWheel.brakeTorque = 700;
+				FrontRightWheel.brakeTorque = 700;
 			} else {
-				FrontLeftWheel.brakeTorque = (float) 0;
-				FrontRightWheel.brakeTorque = (float) 0;
+				FrontLeftWheel.brakeTorque = 0;
+				FrontRightWheel.brakeTorque = 0;
 			}
 			// Holding accelerate raises the torque cap by acceleration per second, for example 7,
 			// while speed is under topSpeed.
@@ -186,8 +186,8 @@ public class PlayerCar : MonoBehaviour
 			// Coasting above maxSpeedStart+1 brakes lightly and resets the cap. This runs after
 			// the zero set above and overrides it.
 			if ((!(accelerate) && speed > maxSpeedStart + 1)) {
-				FrontLeftWheel.brakeTorque = (float) 200;
-				FrontRightWheel.brakeTorque = (float) 200;
+				FrontLeftWheel.brakeTorque = 200;
+				FrontRightWheel.brakeTorque = 200;
 				maxSpeed = maxSpeedStart;
 			}
 			// Mean front wheel rpm times the gear ratio, truncated. For example, rpm 500 with
@@ -197,7 +197,7 @@ public class PlayerCar : MonoBehaviour
 			// Pitch is 1 plus RPM/MaxEngineRPM, capped at 3. At 3000 RPM the pitch is 2.
 			audio.pitch = Mathf.Abs(EngineRPM / MaxEngineRPM) + 1.0f;
 			if ((audio.pitch > 3)) {
-				audio.pitch = (float) 3;
+				audio.pitch = 3;
 			}
 			// Torque applies only below maxSpeed, so the cap raised above is what lets the car
 			// speed up.
@@ -205,8 +205,8 @@ public class PlayerCar : MonoBehaviour
 				FrontLeftWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * 1;
 				FrontRightWheel.motorTorque = (EngineTorque / GearRatio[CurrentGear]) * 1;
 			} else {
-				FrontLeftWheel.motorTorque = (float) 0;
-				FrontRightWheel.motorTorque = (float) 0;
+				FrontLeftWheel.motorTorque = 0;
+				FrontRightWheel.motorTorque = 0;
 			}
 
 		}
@@ -218,8 +218,8 @@ public class PlayerCar : MonoBehaviour
 	public	virtual	IEnumerator Finished (){
 		yield return new WaitForSeconds(0.4f);
 		audio.Stop();
-		FrontLeftWheel.brakeTorque = (float) 2000;
-		FrontRightWheel.brakeTorque = (float) 2000;
+		FrontLeftWheel.brakeTorque = 2000;
+		FrontRightWheel.brakeTorque = 2000;
 		Controller.canPlay = false;
 	}
 	
@@ -228,12 +228,12 @@ public class PlayerCar : MonoBehaviour
 	/// </summary>
 	public	virtual	void CrashLow (){
 		audio.PlayOneShot(collision);
-		FrontLeftWheel.brakeTorque = (float) 2000;
-		FrontRightWheel.brakeTorque = (float) 2000;
+		FrontLeftWheel.brakeTorque = 2000;
+		FrontRightWheel.brakeTorque = 2000;
 		if ((speed > 35)) {
-			(fixer.GetComponent<FixerController>() as FixerController).SizeX = (fixer.GetComponent<FixerController>() as FixerController).SizeX - 40;
+			fixer.GetComponent<FixerController>().SizeX = fixer.GetComponent<FixerController>().SizeX - 40;
 		} else {
-			(fixer.GetComponent<FixerController>() as FixerController).SizeX = (fixer.GetComponent<FixerController>() as FixerController).SizeX - 40;
+			fixer.GetComponent<FixerController>().SizeX = fixer.GetComponent<FixerController>().SizeX - 40;
 		}
 
 	}
@@ -243,9 +243,9 @@ public class PlayerCar : MonoBehaviour
 	/// </summary>
 	public	virtual	void CrashHigh (){
 		audio.PlayOneShot(collision);
-		FrontLeftWheel.brakeTorque = (float) 2000;
-		FrontRightWheel.brakeTorque = (float) 2000;
-		(fixer.GetComponent<FixerController>() as FixerController).SizeX = (fixer.GetComponent<FixerController>() as FixerController).SizeX - 100;
+		FrontLeftWheel.brakeTorque = 2000;
+		FrontRightWheel.brakeTorque = 2000;
+		fixer.GetComponent<FixerController>().SizeX = fixer.GetComponent<FixerController>().SizeX - 100;
 	}
 	
 	/// <summary>

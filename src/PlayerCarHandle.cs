@@ -20,7 +20,7 @@ public class PlayerCarHandle : MonoBehaviour
 			// whole rotation.
 			zRot = Mathf.Lerp(zRot, targetRot, Time.deltaTime * 5.0f);
 			{
-				Quaternion  rotation =  Quaternion.Euler(new Vector3((float) 0, -zRot, (float) 0));
+				Quaternion  rotation =  Quaternion.Euler(new Vector3(0, -zRot, 0));
 				
 				transform.rotation =  rotation;
 			}

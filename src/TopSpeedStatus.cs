@@ -49,7 +49,7 @@ public class TopSpeedStatus : MonoBehaviour
 	{
 		// Hidden whenever Controller.showButtons is false.
 		if (Controller.showButtons) {
-			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), ("") as string, mainSkin);
+			GUI.Box(new Rect(positionX, positionY, SizeX * 2.2f, SizeY), "", mainSkin);
 		}
 	}
 	

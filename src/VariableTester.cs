@@ -6,7 +6,7 @@ public class VariableTester : MonoBehaviour
 	
 	public	virtual	void Update (){
 		// Shows raw speedShow, which is squared velocity and not a speed unit.
-		GetComponent<GUIText>().text = ((System.Single)PlayerCar.speedShow).ToString();
+		GetComponent<GUIText>().text = PlayerCar.speedShow.ToString();
 	}
 	
 	public	virtual	void Main (){

@@ -17,15 +17,15 @@ public class VehicleCar : MonoBehaviour
 	
 	public	virtual	void Start ()
 	{
-		this.rigidbody.centerOfMass = this.rigidbody.centerOfMass + new Vector3((float) 0, (float) 0, (float) 0);
+		this.rigidbody.centerOfMass = this.rigidbody.centerOfMass + new Vector3(0, 0, 0);
 	}
 	
 	public	virtual	void Update ()
 	{
 		// mph holds raw velocity magnitude in units per second.
 		mph = this.rigidbody.velocity.magnitude;
-		FrontLeftWheel.motorTorque = (float) 0;
-		FrontRightWheel.motorTorque = (float) 0;
+		FrontLeftWheel.motorTorque = 0;
+		FrontRightWheel.motorTorque = 0;
 		if ((!(mph > maxMph) && !(brake))) {
 			FrontLeftWheel.motorTorque = EngineTorque;
 			FrontRightWheel.motorTorque = EngineTorque;
@@ -33,19 +33,19 @@ public class VehicleCar : MonoBehaviour
 		// At maxMph or above, torque is cut and brakes go on. The else-if below leaves these
 		// brakes on.
 		if ((mph >= maxMph)) {
-			FrontLeftWheel.motorTorque = (float) 0;
-			FrontRightWheel.motorTorque = (float) 0;
-			FrontLeftWheel.brakeTorque = (float) 700;
-			FrontRightWheel.brakeTorque = (float) 700;
+			FrontLeftWheel.motorTorque = 0;
+			FrontRightWheel.motorTorque = 0;
+			FrontLeftWheel.brakeTorque = 700;
+			FrontRightWheel.brakeTorque = 700;
 		}
 		// The brake flag applies brakes only from mph 2 upward. Below maxMph without the flag,
 		// brakes are released.
 		if ((brake && !(mph < 2))) {
-			FrontLeftWheel.brakeTorque = (float) 700;
-			FrontRightWheel.brakeTorque = (float) 700;
+			FrontLeftWheel.brakeTorque = 700;
+			FrontRightWheel.brakeTorque = 700;
 		} else if ((!(mph > maxMph) && !(brake))) {
-			FrontLeftWheel.brakeTorque = (float) 0;
-			FrontRightWheel.brakeTorque = (float) 0;
+			FrontLeftWheel.brakeTorque = 0;
+			FrontRightWheel.brakeTorque = 0;
 		}
 	}
 	
