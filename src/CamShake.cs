@@ -16,18 +16,16 @@ public class CamShake : MonoBehaviour
 		// 60, the last offset stays.
 		if ((PlayerCar.speedShow > 60)) {
 			{
-				float value;
 				Vector3 position = transform.localPosition;
 				
-				position.x = value = Random.Range(0.01f,0.02f);
+				position.x = Random.Range(0.01f,0.02f);
 				
 				transform.localPosition =  position;
 			}
 			{
-				float value;
 				Vector3 position = transform.localPosition;
 				
-				position.y = value = Random.Range(-0.15f,-0.19f);
+				position.y = Random.Range(-0.15f,-0.19f);
 				
 				transform.localPosition =  position;
 			}

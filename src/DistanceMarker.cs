@@ -19,12 +19,11 @@ public class DistanceMarker : MonoBehaviour
 	public	virtual	void Update ()
 	{
 		{
-			float value;
 			Vector3 position = transform.position;
 			
 			// x grows by speedShow/multiplier per second. At speedShow 100 that is 0.00004 per
 			// second.
-			position.x = value = transform.position.x + (PlayerCar.speedShow / multiplier) * Time.deltaTime;
+			position.x = transform.position.x + (PlayerCar.speedShow / multiplier) * Time.deltaTime;
 			
 			transform.position =  position;
 		}
@@ -35,10 +34,9 @@ public class DistanceMarker : MonoBehaviour
 			GameObject clone = (GameObject) Object.Instantiate(finishLine);
 			
 			{
-				float value;
 				Vector3 position = clone.transform.position;
 				
-				position.z = value = player.transform.position.z + 16;
+				position.z = player.transform.position.z + 16;
 				
 				clone.transform.position =  position;
 			}

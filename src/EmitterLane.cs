@@ -42,9 +42,8 @@ public class EmitterLane : MonoBehaviour {
 	public virtual void Update ()
 	{
 		float aheadZ = player.transform.position.z + distanceAhead;
-		Vector3 v3 = transform.position;
-		Vector3 newPosition = v3 = new Vector3( v3.x, v3.y, aheadZ );
-		transform.position = newPosition;
+		Vector3 position = transform.position;
+		transform.position = new Vector3( position.x, position.y, aheadZ );
 	}
 
 	/// <summary>
@@ -72,13 +71,11 @@ public class EmitterLane : MonoBehaviour {
 			// Range(0, 13) picks an index from 0 to 12, so vehicles needs at least 13 entries.
 			GameObject vehicle = (GameObject) UnityEngine.Object.Instantiate( vehicles[UnityEngine.Random.Range ( 0, 13 )] );
 			float laneX = transform.position.x;
-			Vector3 v3 = vehicle.transform.position;
-			Vector3 lanePosition = v3 = new Vector3( laneX, v3.y, v3.z );
-			vehicle.transform.position = lanePosition;
+			Vector3 position = vehicle.transform.position;
+			vehicle.transform.position = new Vector3( laneX, position.y, position.z );
 			float laneZ = transform.position.z;
-			Vector3 v31 = vehicle.transform.position;
-			Vector3 spawnPosition = v31 = new Vector3( v31.x, v31.y, laneZ );
-			vehicle.transform.position = spawnPosition;
+			position = vehicle.transform.position;
+			vehicle.transform.position = new Vector3( position.x, position.y, laneZ );
 		}
 		StartCoroutine ( Restart01 () );
 	}

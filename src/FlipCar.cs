@@ -16,10 +16,8 @@ public class FlipCar : MonoBehaviour {
 	public virtual void OnTriggerEnter ( Collider other  )
 	{
 		if ( (other.transform.tag) == "Vehicle" ) {
-			int turnedY = 180;
-			Quaternion q4 = other.transform.rotation;
-			Quaternion turnedRotation = q4 = Quaternion.Euler(q4.eulerAngles.x, (float) turnedY, q4.eulerAngles.z);
-			other.transform.rotation = turnedRotation;
+			Quaternion rotation = other.transform.rotation;
+			other.transform.rotation = Quaternion.Euler(rotation.eulerAngles.x, 180, rotation.eulerAngles.z);
 		}
 	}
 }

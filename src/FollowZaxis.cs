@@ -11,11 +11,10 @@ public class FollowZaxis : MonoBehaviour
 	public	virtual	void Update ()
 	{
 		{
-			float value;
 			Vector3 position = transform.position;
 			
 			// Holds this object 10 units behind target on z and leaves x and y as they are.
-			position.z = value = target.transform.position.z - 10;
+			position.z = target.transform.position.z - 10;
 			
 			transform.position =  position;
 		}

@@ -33,9 +33,8 @@ public class LevelCreator : MonoBehaviour {
 		if ( other.transform.tag == "Player" ) {
 			GameObject newLevel = (GameObject) UnityEngine.Object.Instantiate( level01 );
 			int newZ = Controller.levelPosition + 86;
-			Vector3 v3 = newLevel.transform.position;
-			Vector3 newPosition = v3 = new Vector3( v3.x, v3.y, newZ );
-			newLevel.transform.position = newPosition;
+			Vector3 position = newLevel.transform.position;
+			newLevel.transform.position = new Vector3( position.x, position.y, newZ );
 			UnityEngine.Object.Destroy ( gameObject );
 		}
 	}

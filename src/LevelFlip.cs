@@ -16,18 +16,14 @@ public class LevelFlip : MonoBehaviour {
 	public virtual void Start ()
 	{
 		if ( UnityEngine.Random.Range ( 0, 10 ) <= 4 ) {
-			int mirrored = -1;
-			Vector3 v3 = transform.localScale;
-			Vector3 flippedScale = v3 = new Vector3( (float) mirrored, v3.y, v3.z );
-			transform.localScale = flippedScale;
+			Vector3 scale = transform.localScale;
+			transform.localScale = new Vector3( -1, scale.y, scale.z );
 		}
 		else {
 			// The x scale is also set when not mirroring, so a reused prefab always starts
 			// unmirrored.
-			int normal = 1;
-			Vector3 v32 = transform.localScale;
-			Vector3 normalScale = v32 = new Vector3( (float) normal, v32.y, v32.z );
-			transform.localScale = normalScale;
+			Vector3 scale = transform.localScale;
+			transform.localScale = new Vector3( 1, scale.y, scale.z );
 		}
 	}
 }

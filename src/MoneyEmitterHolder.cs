@@ -31,46 +31,34 @@ public class MoneyEmitterHolder : MonoBehaviour {
                 // positions has equal odds.
                 int xRange = Random.Range(1, 7);
                 if(xRange == 1) {
-                	float x = position01;
-                	Vector3 y;
-                	y = transform.position;
-                	y.x = x;
-  	                	transform.position = y;
+                	Vector3 position = transform.position;
+                	position.x = position01;
+  	                	transform.position = position;
                 }
                 if(xRange == 2) {
-                	float x = position02;
-                	Vector3 y;
-                	y = transform.position;
-                	y.x = x;
-  	                	transform.position = y;
+                	Vector3 position = transform.position;
+                	position.x = position02;
+  	                	transform.position = position;
                 }
                 if(xRange == 3) {
-                	float x = position03;
-                	Vector3 y;
-                	y = transform.position;
-                	y.x = x;
-  	                	transform.position = y;
+                	Vector3 position = transform.position;
+                	position.x = position03;
+  	                	transform.position = position;
                 }
                 if(xRange == 4) {
-                	float x = position04;
-                	Vector3 y;
-                	y = transform.position;
-                	y.x = x;
-  	                	transform.position = y;
+                	Vector3 position = transform.position;
+                	position.x = position04;
+  	                	transform.position = position;
                 }
                 if(xRange == 5) {
-                	float x = position05;
-                	Vector3 y;
-                	y = transform.position;
-                	y.x = x;
-  	                	transform.position = y;
+                	Vector3 position = transform.position;
+                	position.x = position05;
+  	                	transform.position = position;
                 }
                 if(xRange == 6) {
-                	float x = position06;
-                	Vector3 y;
-                	y = transform.position;
-                	y.x = x;
-  	                	transform.position = y;
+                	Vector3 position = transform.position;
+                	position.x = position06;
+  	                	transform.position = position;
                 }
                 yield return new WaitForSeconds(0.1f);
                 // Calling Start again looks up the player once more and starts a new Restart

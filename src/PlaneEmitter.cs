@@ -28,11 +28,10 @@ public class PlaneEmitter : MonoBehaviour
 	public	virtual	void Update ()
 	{
 		{
-			float value;
 			Vector3 position = transform.position;
 			
 			// Stays 60 units ahead of the player on z, so roadblocks appear ahead.
-			position.z = value = player.transform.position.z + 60;
+			position.z = player.transform.position.z + 60;
 			
 			transform.position =  position;
 		}
@@ -51,10 +50,9 @@ public class PlaneEmitter : MonoBehaviour
 			
 			GameObject clone = (GameObject) Object.Instantiate(roadblock[Random.Range(0, 3)]);
 			{
-				float value;
 				Vector3 position = clone.transform.position;
 				
-				position.x = value = transform.position.x;
+				position.x = transform.position.x;
 				
 				clone.transform.position =  position;
 			}

@@ -115,27 +115,24 @@ public class PlayerCar : MonoBehaviour
 			float targetRot = Input.acceleration.y * 40.0f;
 			zRot = Mathf.Lerp(zRot, targetRot, Time.deltaTime * 5.0f);
 			if ((!(Controller.canPlay))) {
-				int rotX = 0;
 				{
 					Quaternion rotation = transform.rotation;
 					
-					rotation.x = rotX;
+					rotation.x = 0;
 					
 					transform.rotation =  rotation;
 				}
-				int rotY = 0;
 				{
 					Quaternion rotation = transform.rotation;
 					
-					rotation.y = rotY;
+					rotation.y = 0;
 					
 					transform.rotation =  rotation;
 				}
-				int rotZ = 0;
 				{
 					Quaternion rotation = transform.rotation;
 					
-					rotation.z = rotZ;
+					rotation.z = 0;
 					
 					transform.rotation =  rotation;
 				}
@@ -151,10 +148,9 @@ public class PlayerCar : MonoBehaviour
 				
 				GameObject clone = (GameObject) Object.Instantiate(explosion);
 				{
-					float value;
 					Vector3 position = clone.transform.position;
 					
-					position.z = value = transform.position.z;
+					position.z = transform.position.z;
 					
 					clone.transform.position =  position;
 				}

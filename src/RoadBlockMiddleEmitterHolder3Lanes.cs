@@ -31,16 +31,12 @@ public class RoadBlockMiddleEmitterHolder3Lanes : MonoBehaviour {
 	{
 		int i = UnityEngine.Random.Range ( 1, 3 );
 		if ( i == 1 ) {
-			float laneX1 = position01;
-			Vector3 v3 = transform.position;
-			Vector3 lanePosition1 = v3 = new Vector3( laneX1, v3.y, v3.z );
-			transform.position = lanePosition1;
+			Vector3 position = transform.position;
+			transform.position = new Vector3( position01, position.y, position.z );
 		}
 		if ( i == 2 ) {
-			float laneX2 = position02;
-			Vector3 v31 = transform.position;
-			Vector3 lanePosition2 = v31 = new Vector3( laneX2, v31.y, v31.z );
-			transform.position = lanePosition2;
+			Vector3 position = transform.position;
+			transform.position = new Vector3( position02, position.y, position.z );
 		}
 		yield return new WaitForSeconds ( 0.1f );
 		// Calling Start starts a new coroutine, so the loop repeats every 0.1 s until the object

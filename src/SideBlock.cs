@@ -15,11 +15,10 @@ public class SideBlock : MonoBehaviour
 	public	virtual	void Update ()
 	{
 		{
-			float value;
 			Vector3 position = transform.position;
 			
 			// Copies the player's z every frame so the barrier stays level with the car.
-			position.z = value = player.transform.position.z;
+			position.z = player.transform.position.z;
 			
 			transform.position =  position;
 		}

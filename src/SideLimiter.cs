@@ -17,20 +17,18 @@ public class SideLimiter : MonoBehaviour
 		// outside needs several frames to return.
 		if ((player.transform.position.x < limitLeft)) {
 			{
-				float value;
 				Vector3 position = player.transform.position;
 				
-				position.x = value = player.transform.position.x + 0.05f;
+				position.x = player.transform.position.x + 0.05f;
 				
 				player.transform.position =  position;
 			}
 		}
 		if ((player.transform.position.x > limitRight)) {
 			{
-				float value;
 				Vector3 position = player.transform.position;
 				
-				position.x = value = player.transform.position.x - 0.05f;
+				position.x = player.transform.position.x - 0.05f;
 				
 				player.transform.position =  position;
 			}

@@ -37,9 +37,8 @@ public class UniversalEmitterHolder3Lanes : MonoBehaviour {
 	public virtual void Update ()
 	{
 		float aheadZ = player.transform.position.z + DistanceAhead;
-		Vector3 v3 = transform.position;
-		Vector3 newPosition = v3 = new Vector3( v3.x, v3.y, aheadZ );
-		transform.position = newPosition;
+		Vector3 position = transform.position;
+		transform.position = new Vector3( position.x, position.y, aheadZ );
 	}
 
 	/// <summary>
@@ -49,22 +48,16 @@ public class UniversalEmitterHolder3Lanes : MonoBehaviour {
 	{
 		int i = UnityEngine.Random.Range ( 1, 4 );
 		if ( i == 1 ) {
-			float laneX1 = position01;
-			Vector3 v3 = transform.position;
-			Vector3 lanePosition1 = v3 = new Vector3( laneX1, v3.y, v3.z );
-			transform.position = lanePosition1;
+			Vector3 position = transform.position;
+			transform.position = new Vector3( position01, position.y, position.z );
 		}
 		if ( i == 2 ) {
-			float laneX2 = position02;
-			Vector3 v31 = transform.position;
-			Vector3 lanePosition2 = v31 = new Vector3( laneX2, v31.y, v31.z );
-			transform.position = lanePosition2;
+			Vector3 position = transform.position;
+			transform.position = new Vector3( position02, position.y, position.z );
 		}
 		if ( i == 3 ) {
-			float laneX3 = position03;
-			Vector3 v32 = transform.position;
-			Vector3 lanePosition3 = v32 = new Vector3( laneX3, v32.y, v32.z );
-			transform.position = lanePosition3;
+			Vector3 position = transform.position;
+			transform.position = new Vector3( position03, position.y, position.z );
 		}
 		yield return new WaitForSeconds ( 0.1f );
 		// Calling Start starts a new coroutine, so the lane keeps changing until the object is

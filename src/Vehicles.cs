@@ -27,16 +27,14 @@ public class Vehicles : MonoBehaviour {
 		int i = UnityEngine.Random.Range ( 1, 4 );
 		if ( i == 2 ) {
 			float leftX = transform.position.x - 0.06f;
-			Vector3 v3 = transform.position;
-			Vector3 leftPosition = v3 = new Vector3( leftX, v3.y, v3.z );
-			transform.position = leftPosition;
+			Vector3 position = transform.position;
+			transform.position = new Vector3( leftX, position.y, position.z );
 		}
 		else {
 			if ( i == 3 ) {
 				float rightX = transform.position.x + 0.06f;
-				Vector3 v31 = transform.position;
-				Vector3 rightPosition = v31 = new Vector3( rightX, v31.y, v31.z );
-				transform.position = rightPosition;
+				Vector3 position = transform.position;
+				transform.position = new Vector3( rightX, position.y, position.z );
 			}
 		}
 	}
