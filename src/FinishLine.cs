@@ -17,7 +17,7 @@ public class FinishLine : MonoBehaviour
 	/// </summary>
 	void OnTriggerEnter (Collider other)
 	{
-		GameObject FinishedMessage = null;
+		GameObject scoreTableClone = null;
 		if (other.tag == "Player") {
 			accelerationScore.SendMessage ("AccelerationEnd", SendMessageOptions.DontRequireReceiver); //O comando send aqui foi chamado da forma diferente (usado em outros scripts) apenas como teste de religamento desse comando
 			//tome cuidado pois o send pode acabar usando seu recurso de processamento caso não seja controlado corretamente. SE não chamar a funcão ele ainda continua usando transporte de informaçãoo
@@ -25,10 +25,10 @@ public class FinishLine : MonoBehaviour
 			// Shared with TimeController, so a single score table appears per round.
 			if (GamePlayController.scoreTable == false) { //Verify the value is false, because when true, the scoretable is called
 				GamePlayController.scoreTable = true;
-				FinishedMessage = (GameObject)Instantiate (scoreTable);
+				scoreTableClone = (GameObject)Instantiate (scoreTable);
 			}
-			if (FinishedMessage != null)
-				FinishedMessage.SendMessage ("Finished", SendMessageOptions.DontRequireReceiver);
+			if (scoreTableClone != null)
+				scoreTableClone.SendMessage ("Finished", SendMessageOptions.DontRequireReceiver);
 		}
 	}
 }

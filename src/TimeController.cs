@@ -54,12 +54,12 @@ public class TimeController : MonoBehaviour
 	/// </summary>
 	void TimesUp ()
 	{
-		GameObject timesUpGame = null;
+		GameObject scoreTableClone = null;
 		if (GamePlayController.scoreTable == false) { //Verify the value is false, because when true, the scoretable is called
 			GamePlayController.scoreTable = true;
-			timesUpGame = (GameObject)Instantiate (scoreTable);
+			scoreTableClone = (GameObject)Instantiate (scoreTable);
 		}
-		if (timesUpGame != null)
-			timesUpGame.SendMessage ("TimesUp", SendMessageOptions.DontRequireReceiver);
+		if (scoreTableClone != null)
+			scoreTableClone.SendMessage ("TimesUp", SendMessageOptions.DontRequireReceiver);
 	}
 }
