@@ -64,8 +64,7 @@ public class Controller : MonoBehaviour
 		time = 90;
 		// Keeps this object alive through Application.LoadLevel.
 		DontDestroyOnLoad (transform.gameObject);
-		// -1 equals SleepTimeout.NeverSleep, so the screen stays on during play.
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Screen.SetResolution (480, 800, true);
 		Application.targetFrameRate = 800;
 		// PlayerPrefs.GetInt returns 0 for a key never saved. On first run level, music and the
